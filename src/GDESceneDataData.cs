@@ -1,0 +1,7 @@
+namespace GameDataEditor
+{
+    public class GDESceneDataData
+    {
+        public string Key;
+    }
+}

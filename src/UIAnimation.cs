@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class UIAnimation : MonoBehaviour
+{
+    public string showState = "Show";
+
+    public void Show()
+    {
+        GetComponent<Animator>().Play(showState);
+    }
+}

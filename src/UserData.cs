@@ -1,0 +1,5 @@
+public class UserData
+{
+    public int money;
+    public string nowScene;
+}
